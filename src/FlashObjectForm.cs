@@ -501,9 +501,9 @@ namespace jalviBex
             // Loop all file names which user has selected
             for (int i = 0; i < fileNames.Length; i++)
             {
-                // Keeps the last '\\' segment as the file name; two sources with the same name map
+                // Keeps the last '\\' or '/' segment as the file name; two sources with the same name map
                 // to the same destination.
-                string[] namesplit = fileNames[i].Split('\\');
+                string[] namesplit = fileNames[i].Split('\\', '/');
                 foreach (string name in namesplit)
                     filename = name;
                 string sourcePath = fileNames[i];

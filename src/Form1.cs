@@ -1624,6 +1624,7 @@ namespace jalviBex
             mainPanel.Width = 0;
             mainPanel.Height = 0;
             mainPanel.BackColor = Color.Gray;
+            mainPanel.BackgroundImage = null;
             mainPanel.MouseDown += new MouseEventHandler(mainPanel_MouseDown);
             mainPanel.MouseMove += new MouseEventHandler(mainPanel_MouseMove);
             mainPanel.MouseUp += new MouseEventHandler(mainPanel_MouseUp);
@@ -1816,7 +1817,7 @@ namespace jalviBex
                     {
                         bw.RunWorkerAsync();
                     }
-                    currentProjectPath = path;
+                    currentProjectPath = tempPath;
                     
                     Directory.CreateDirectory(tempPath);
 
@@ -1898,6 +1899,8 @@ namespace jalviBex
             workingAreaWidth = hiddenPanel.Width - 50;
             workingAreaHeight = hiddenPanel.Height - (titlebarHeight + panel1.Height + menuStrip1.Height);
             workingAreaHeight -= 50;
+            // Mono stacks the menu panel over the menu strip until the order changes once shown
+            menuStrip1.BringToFront();
         }
 
         private void pictureBox5_MouseUp(object sender, MouseEventArgs e)
@@ -2036,7 +2039,7 @@ namespace jalviBex
 
         }
 
-        private bool checkLicense()
+        public bool checkLicense()
         {
             if (File.Exists(Directory.GetCurrentDirectory() + "\\license.lic"))
             {
