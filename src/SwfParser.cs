@@ -30,19 +30,19 @@ namespace jalviBex
                 else
                     throw new InvalidDataException("Not a SWF file: " + path);
 
-                // The RECT: a 5-bit field size, then Xmin, Xmax, Ymin, Ymax in twips.
+                // The RECT: a 5-bit field size, then Xmin, Xmax, Ymin, Ymax in twips; only its own
+                // bytes are read, so a short movie does not run out of data.
                 byte[] rect = new byte[17];
-                int read = 0;
-                while (read < rect.Length)
-                {
-                    int n = body.Read(rect, read, rect.Length - read);
-                    if (n <= 0)
-                        break;
-                    read += n;
-                }
-                int bits = rect[0] >> 3;
-                if (read * 8 < 5 + 4 * bits)
+                if (body.Read(rect, 0, 1) != 1)
                     throw new InvalidDataException("Truncated SWF header: " + path);
+                int bits = rect[0] >> 3;
+                int length = (5 + 4 * bits + 7) / 8;
+                for (int read = 1, n = 1; read < length; read += n)
+                {
+                    n = body.Read(rect, read, length - read);
+                    if (n <= 0)
+                        throw new InvalidDataException("Truncated SWF header: " + path);
+                }
 
                 int[] values = new int[4];
                 int position = 5;

@@ -36,7 +36,9 @@ namespace jalviBex.Tests
         {
             Form editor = null;
             ((Button)Form1.toolBoxForm.Controls["tool" + tool]).PerformClick();
-            Ui.WhenShown(open => open.Modal, open => { editor = open; open.Close(); });
+            // Capture (8) has no editor
+            if (tool != 8)
+                Ui.WhenShown(open => open.Modal, open => { editor = open; open.Close(); });
             Ui.Call(form1, "mainPanel_MouseDown", Form1.mainPanel, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
             Ui.Call(form1, "mainPanel_MouseMove", Form1.mainPanel, new MouseEventArgs(MouseButtons.Left, 0, x2, y2, 0));
             Ui.Call(form1, "mainPanel_MouseUp", Form1.mainPanel, new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));

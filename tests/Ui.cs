@@ -19,6 +19,7 @@ namespace jalviBex.Tests
     public static class Ui
     {
         private static Control invoker;
+        private static Exception failure;
         // Timers of WhenShown still waiting; a new designer stops them
         private static System.Collections.Generic.List<System.Windows.Forms.Timer> waiting = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
@@ -50,6 +51,8 @@ namespace jalviBex.Tests
             {
                 try { action(); }
                 catch (Exception e) { error = e; }
+                error = failure ?? error;
+                failure = null;
             }));
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
@@ -100,7 +103,16 @@ namespace jalviBex.Tests
                     // Mono's finalizer of a dialog that was never disposed lays out its owner
                     // from the finalizer thread and crashes the process
                     GC.SuppressFinalize(shown);
-                    action(shown);
+                    try
+                    {
+                        action(shown);
+                    }
+                    catch (Exception error)
+                    {
+                        // Failed in a modal form: close it, and Run reports the failure
+                        failure = failure ?? error;
+                        shown.Close();
+                    }
                 }
             };
             waiting.Add(timer);
