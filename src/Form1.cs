@@ -1625,9 +1625,6 @@ namespace jalviBex
             mainPanel.Height = 0;
             mainPanel.BackColor = Color.Gray;
             mainPanel.BackgroundImage = null;
-            mainPanel.MouseDown += new MouseEventHandler(mainPanel_MouseDown);
-            mainPanel.MouseMove += new MouseEventHandler(mainPanel_MouseMove);
-            mainPanel.MouseUp += new MouseEventHandler(mainPanel_MouseUp);
             getContextMenu();
             getContextMenuMainPanel();
             Form1.hiddenPanel.Controls.Add(mainPanel);
