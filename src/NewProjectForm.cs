@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
@@ -12,12 +11,8 @@ namespace jalviBex
     /// will play on, and the target monitor, then starts the project in Form1.
     /// 
     /// </summary>
-    public class NewProjectForm : Form
+    public class NewProjectForm : OkCancelForm
     {
-        // Label for form title
-        private Label label1;
-        // PictureBox for close button
-        private PictureBox pictureBox1;
         // Labels of the fields
         private Label labelName;
         private Label labelDescription;
@@ -34,10 +29,6 @@ namespace jalviBex
         private TextBox textBoxHeight;
         // Target monitor
         private ComboBox comboBoxMonitor;
-        // OK button
-        private Button okButton;
-        // Cancel button
-        private Button cancelButton;
 
         /// <summary>
         /// 
@@ -46,8 +37,6 @@ namespace jalviBex
         /// </summary>
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.labelName = new System.Windows.Forms.Label();
             this.labelDescription = new System.Windows.Forms.Label();
             this.labelWidth = new System.Windows.Forms.Label();
@@ -58,30 +47,11 @@ namespace jalviBex
             this.textBoxWidth = new System.Windows.Forms.TextBox();
             this.textBoxHeight = new System.Windows.Forms.TextBox();
             this.comboBoxMonitor = new System.Windows.Forms.ComboBox();
-            this.okButton = new System.Windows.Forms.Button();
-            this.cancelButton = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
-            // label1
+            // titleLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Arial", 9.5F, System.Drawing.FontStyle.Bold);
-            this.label1.Location = new System.Drawing.Point(12, 9);
-            this.label1.Name = "label1";
-            this.label1.TabIndex = 0;
-            this.label1.Text = "New Project";
-            // 
-            // pictureBox1
-            // 
-            this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox1.Image = global::jalviBex.Properties.Resources.close;
-            this.pictureBox1.Location = new System.Drawing.Point(285, 7);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(13, 13);
-            this.pictureBox1.TabIndex = 1;
-            this.pictureBox1.TabStop = false;
-            this.pictureBox1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseUp);
+            this.titleLabel.Text = "New Project";
             // 
             // labelName
             // 
@@ -89,7 +59,7 @@ namespace jalviBex
             this.labelName.Font = new System.Drawing.Font("Arial", 8.5F);
             this.labelName.Location = new System.Drawing.Point(12, 40);
             this.labelName.Name = "labelName";
-            this.labelName.TabIndex = 2;
+            this.labelName.TabIndex = 0;
             this.labelName.Text = "Name:";
             // 
             // textBoxName
@@ -98,7 +68,7 @@ namespace jalviBex
             this.textBoxName.Location = new System.Drawing.Point(100, 37);
             this.textBoxName.Name = "textBoxName";
             this.textBoxName.Size = new System.Drawing.Size(195, 20);
-            this.textBoxName.TabIndex = 3;
+            this.textBoxName.TabIndex = 1;
             // 
             // labelDescription
             // 
@@ -106,7 +76,7 @@ namespace jalviBex
             this.labelDescription.Font = new System.Drawing.Font("Arial", 8.5F);
             this.labelDescription.Location = new System.Drawing.Point(12, 70);
             this.labelDescription.Name = "labelDescription";
-            this.labelDescription.TabIndex = 4;
+            this.labelDescription.TabIndex = 2;
             this.labelDescription.Text = "Description:";
             // 
             // textBoxDescription
@@ -116,7 +86,7 @@ namespace jalviBex
             this.textBoxDescription.Multiline = true;
             this.textBoxDescription.Name = "textBoxDescription";
             this.textBoxDescription.Size = new System.Drawing.Size(195, 50);
-            this.textBoxDescription.TabIndex = 5;
+            this.textBoxDescription.TabIndex = 3;
             // 
             // labelWidth
             // 
@@ -124,7 +94,7 @@ namespace jalviBex
             this.labelWidth.Font = new System.Drawing.Font("Arial", 8.5F);
             this.labelWidth.Location = new System.Drawing.Point(12, 130);
             this.labelWidth.Name = "labelWidth";
-            this.labelWidth.TabIndex = 6;
+            this.labelWidth.TabIndex = 4;
             this.labelWidth.Text = "Width (px):";
             // 
             // textBoxWidth
@@ -133,7 +103,7 @@ namespace jalviBex
             this.textBoxWidth.Location = new System.Drawing.Point(100, 127);
             this.textBoxWidth.Name = "textBoxWidth";
             this.textBoxWidth.Size = new System.Drawing.Size(70, 20);
-            this.textBoxWidth.TabIndex = 7;
+            this.textBoxWidth.TabIndex = 5;
             // 
             // labelHeight
             // 
@@ -141,7 +111,7 @@ namespace jalviBex
             this.labelHeight.Font = new System.Drawing.Font("Arial", 8.5F);
             this.labelHeight.Location = new System.Drawing.Point(12, 160);
             this.labelHeight.Name = "labelHeight";
-            this.labelHeight.TabIndex = 8;
+            this.labelHeight.TabIndex = 6;
             this.labelHeight.Text = "Height (px):";
             // 
             // textBoxHeight
@@ -150,7 +120,7 @@ namespace jalviBex
             this.textBoxHeight.Location = new System.Drawing.Point(100, 157);
             this.textBoxHeight.Name = "textBoxHeight";
             this.textBoxHeight.Size = new System.Drawing.Size(70, 20);
-            this.textBoxHeight.TabIndex = 9;
+            this.textBoxHeight.TabIndex = 7;
             // 
             // labelMonitor
             // 
@@ -158,7 +128,7 @@ namespace jalviBex
             this.labelMonitor.Font = new System.Drawing.Font("Arial", 8.5F);
             this.labelMonitor.Location = new System.Drawing.Point(12, 190);
             this.labelMonitor.Name = "labelMonitor";
-            this.labelMonitor.TabIndex = 10;
+            this.labelMonitor.TabIndex = 8;
             this.labelMonitor.Text = "Monitor:";
             // 
             // comboBoxMonitor
@@ -168,44 +138,11 @@ namespace jalviBex
             this.comboBoxMonitor.Location = new System.Drawing.Point(100, 187);
             this.comboBoxMonitor.Name = "comboBoxMonitor";
             this.comboBoxMonitor.Size = new System.Drawing.Size(195, 22);
-            this.comboBoxMonitor.TabIndex = 11;
-            // 
-            // okButton
-            // 
-            this.okButton.BackColor = System.Drawing.Color.White;
-            this.okButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.okButton.Font = new System.Drawing.Font("Arial", 9F);
-            this.okButton.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(35)))), ((int)(((byte)(35)))));
-            this.okButton.Location = new System.Drawing.Point(137, 227);
-            this.okButton.Name = "okButton";
-            this.okButton.Size = new System.Drawing.Size(75, 28);
-            this.okButton.TabIndex = 12;
-            this.okButton.Text = "OK";
-            this.okButton.UseVisualStyleBackColor = false;
-            this.okButton.Click += new System.EventHandler(this.okButton_Click);
-            // 
-            // cancelButton
-            // 
-            this.cancelButton.BackColor = System.Drawing.Color.White;
-            this.cancelButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.cancelButton.Font = new System.Drawing.Font("Arial", 9F);
-            this.cancelButton.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(35)))), ((int)(((byte)(35)))));
-            this.cancelButton.Location = new System.Drawing.Point(218, 227);
-            this.cancelButton.Name = "cancelButton";
-            this.cancelButton.Size = new System.Drawing.Size(75, 28);
-            this.cancelButton.TabIndex = 13;
-            this.cancelButton.Text = "Cancel";
-            this.cancelButton.UseVisualStyleBackColor = false;
-            this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
+            this.comboBoxMonitor.TabIndex = 9;
             // 
             // NewProjectForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(200)))), ((int)(((byte)(200)))));
-            this.ClientSize = new System.Drawing.Size(307, 267);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.pictureBox1);
+            this.ClientSize = new System.Drawing.Size(307, 262);
             this.Controls.Add(this.labelName);
             this.Controls.Add(this.textBoxName);
             this.Controls.Add(this.labelDescription);
@@ -216,17 +153,8 @@ namespace jalviBex
             this.Controls.Add(this.textBoxHeight);
             this.Controls.Add(this.labelMonitor);
             this.Controls.Add(this.comboBoxMonitor);
-            this.Controls.Add(this.okButton);
-            this.Controls.Add(this.cancelButton);
-            this.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(35)))), ((int)(((byte)(35)))));
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
             this.Name = "NewProjectForm";
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "New Project";
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -255,7 +183,7 @@ namespace jalviBex
         /// </summary>
         /// <param name="sender">Ignore</param>
         /// <param name="e">Ignore</param>
-        private void okButton_Click(object sender, EventArgs e)
+        protected override void okButton_Click(object sender, EventArgs e)
         {
             int width;
             int height;
@@ -277,26 +205,6 @@ namespace jalviBex
             MainPanelObject mainPanelObj = new MainPanelObject(textBoxName.Text.Trim(), textBoxDescription.Text, width, height, comboBoxMonitor.SelectedIndex, null, null, 0);
             ((Form1)Application.OpenForms["Form1"]).drawProject(new ProjectObject(projectPath, mainPanelObj, new List<FrameObject>()));
             Form1.changeSaveState();
-            Close();
-        }
-
-        /// <summary>
-        /// 
-        /// Exits without changing anything
-        /// 
-        /// </summary>
-        /// <param name="sender">Ignore</param>
-        /// <param name="e">Ignore</param>
-        private void cancelButton_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        /// <summary>
-        /// The close image acts as the Cancel button.
-        /// </summary>
-        private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
-        {
             Close();
         }
     }

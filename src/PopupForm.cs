@@ -6,8 +6,8 @@ namespace jalviBex
 {
     /// <summary>
     /// 
-    /// Base of the Help menu forms: a borderless grey form with a title label
-    /// and a close picture at the top right, in the look of the object forms.
+    /// Base of the popup forms: a borderless grey form with a title label
+    /// and a close picture at the top right, in the look of FlashObjectForm.
     /// 
     /// </summary>
     public class PopupForm : Form
