@@ -212,7 +212,7 @@ namespace jalviBex
         {
             Label label = obj.Transparent ? new TransparentLabel() : new Label();
             label.Text = obj.Text;
-            label.Font = new Font(obj.FontName ?? "Arial", obj.FontSize > 0 ? obj.FontSize : 12, (FontStyle)obj.FontStyle);
+            label.Font = obj.TextFont;
             label.ForeColor = color(obj.FontColor, Color.Black);
             label.BackColor = color(obj.Transparent ? null : obj.BackgroundColor, Color.Transparent);
             return label;

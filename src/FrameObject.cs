@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 
 namespace jalviBex
 {
@@ -78,5 +79,14 @@ namespace jalviBex
         public int Width { get { return width; } set { width = value; } }
         public int Height { get { return height; } set { height = value; } }
         public int Interval { get { return interval; } set { interval = value; } }
+
+        /// <summary>
+        /// The text's font, as the text editors show it and the design view plays it; Arial 12
+        /// where none was chosen yet.
+        /// </summary>
+        public Font TextFont
+        {
+            get { return new Font(fontName ?? "Arial", fontSize > 0 ? fontSize : 12, (System.Drawing.FontStyle)fontStyle); }
+        }
     }
 }

@@ -134,7 +134,7 @@ namespace jalviBex
         {
             InitializeComponent();
             textBox.Text = frameObject.Text;
-            setFont(new Font(frameObject.FontName ?? "Arial", frameObject.FontSize > 0 ? frameObject.FontSize : 12, (FontStyle)frameObject.FontStyle));
+            setFont(frameObject.TextFont);
             textBox.ForeColor = ColorTranslator.FromHtml(frameObject.FontColor ?? "Black");
             textBox.BackColor = ColorTranslator.FromHtml(frameObject.BackgroundColor ?? "White");
             transparentCheckBox.Checked = frameObject.Transparent;
