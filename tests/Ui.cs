@@ -141,14 +141,22 @@ namespace jalviBex.Tests
         private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
 
         /// <summary>
+        /// A member declared on the type or one of its base types.
+        /// </summary>
+        private static T Find<T>(Type type, Func<Type, T> lookup) where T : class
+        {
+            T info = null;
+            for (; info == null && type != null; type = type.BaseType)
+                info = lookup(type);
+            return info;
+        }
+
+        /// <summary>
         /// Calls a handler or method of the program's own, as its event would.
         /// </summary>
         public static object Call(object target, string method, params object[] args)
         {
-            Type type = target as Type ?? target.GetType();
-            MethodInfo info = null;
-            for (; info == null && type != null; type = type.BaseType)
-                info = type.GetMethod(method, Any);
+            MethodInfo info = Find(target as Type ?? target.GetType(), type => type.GetMethod(method, Any));
             try
             {
                 return info.Invoke(target is Type ? null : target, args);
@@ -162,20 +170,12 @@ namespace jalviBex.Tests
 
         public static T Field<T>(object target, string name)
         {
-            Type type = target.GetType();
-            FieldInfo info = null;
-            for (; info == null && type != null; type = type.BaseType)
-                info = type.GetField(name, Any);
-            return (T)info.GetValue(target);
+            return (T)Find(target.GetType(), type => type.GetField(name, Any)).GetValue(target);
         }
 
         public static void SetField(object target, string name, object value)
         {
-            Type type = target.GetType();
-            FieldInfo info = null;
-            for (; info == null && type != null; type = type.BaseType)
-                info = type.GetField(name, Any);
-            info.SetValue(target, value);
+            Find(target.GetType(), type => type.GetField(name, Any)).SetValue(target, value);
         }
     }
 }
