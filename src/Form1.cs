@@ -1223,12 +1223,12 @@ namespace jalviBex
                 }
             }
 
+            ((CustomPanel)sender).Focus();
+
             if (e.Button == MouseButtons.Right)
             {
                 cm.Show((CustomPanel)sender, new Point(e.X, e.Y));
             }
-            
-            ((CustomPanel)sender).Focus();
         }
 
         private void box_MouseUp(object sender, MouseEventArgs e)

@@ -123,7 +123,7 @@ namespace jalviBex
             // 
             // imageFileChooser
             // 
-            this.imageFileChooser.Filter = "Images (*.BMP;*.JPG;*.JPEG;*.GIF;*.PNG)|*.BMP;*.JPG;*.JPEG;*.GIF;*.PNG";
+            this.imageFileChooser.Filter = "Image Files|*.jpg;*.jpeg;*.png;*.bmp;*.gif";
             this.imageFileChooser.Title = "Choose Background Image";
             // 
             // MainPanelObjectForm

@@ -173,6 +173,33 @@ namespace jalviBex.Tests
         }
 
         [Fact]
+        public void ContextMenuDeletesTheRightClickedBox()
+        {
+            Form1 form1 = Ui.StartDesigner();
+            Ui.Run(() =>
+            {
+                NewProject(form1, "menu", "800", "600");
+                Draw(form1, 5, 20, 20, 100, 100);
+                Draw(form1, 5, 200, 200, 300, 300);
+                Form1.mainPanel.Controls["1"].Focus();
+                // Chooses Delete Object while the menu is open, as a user's click does
+                ContextMenu cm = Ui.Field<ContextMenu>(form1, "cm");
+                Timer choose = new Timer { Interval = 50 };
+                choose.Tick += (sender, e) =>
+                {
+                    choose.Stop();
+                    cm.MenuItems.Cast<MenuItem>().Single(item => item.Text == "Delete Object").PerformClick();
+                    Ui.Call(cm, "Hide");
+                };
+                choose.Start();
+                Ui.Call(form1, "box_MouseDown", Form1.mainPanel.Controls["2"], new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                Application.DoEvents();
+                Assert.Equal(new[] { "1" }, Form1.objectsList.Select(frame => frame.Name));
+                Assert.Null(Form1.mainPanel.Controls["2"]);
+            });
+        }
+
+        [Fact]
         public void PanelBackgroundIsSetAndRemoved()
         {
             Form1 form1 = Ui.StartDesigner();
