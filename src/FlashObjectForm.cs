@@ -88,6 +88,9 @@ namespace jalviBex
             int nHeightEllipse // width of ellipse
         );
 
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         /// <summary>
         /// Kept beside the caption-only variant; the file dialog is found by caption, not by class.
         /// </summary>
@@ -364,8 +367,10 @@ namespace jalviBex
             InitializeComponent();
 
             // Corners are clipped with a 20 by 20 ellipse; the region uses the size set by
-            // InitializeComponent.
-            Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Width, Height, 20, 20));
+            // InitializeComponent. FromHrgn copies the handle, which is then deleted.
+            IntPtr roundRegion = CreateRoundRectRgn(0, 0, Width, Height, 20, 20);
+            Region = Region.FromHrgn(roundRegion);
+            DeleteObject(roundRegion);
 
             // Create back ground worker to move files
             bw = new System.ComponentModel.BackgroundWorker();
@@ -550,10 +555,9 @@ namespace jalviBex
             // Check if there is flash file selected
             if (listBoxFlash1.SelectedItem != null)
             {
-                // The file is deleted from disk at once, before OK, so Cancel does not bring it
-                // back.
+                // The file is deleted from disk on OK, so Cancel keeps it.
                 string tmpDir1 = Form1.currentProjectPath;
-                System.IO.File.Delete(tmpDir1 + "\\flash\\" + listBoxFlash1.SelectedItem);
+                removedFlashFiles.Add(listBoxFlash1.SelectedItem.ToString());
                 // Remove selected file from flash object file list
                 listBoxFlash1.Items.Remove(listBoxFlash1.SelectedItem);
                 // Count and total are rebuilt from the remaining listbox items rather than
@@ -703,6 +707,10 @@ namespace jalviBex
                     }
                     Form1.objectsList[i1].FileList = fileNames;
                 }
+            // Removed files leave the flash folder, unless another entry of the same name still uses them
+            foreach (string removedFile in removedFlashFiles)
+                if (!listBoxFlash1.Items.Contains(removedFile))
+                    System.IO.File.Delete(Form1.currentProjectPath + "\\flash\\" + removedFile);
             // Closes without DialogResult, so callers cannot tell OK from Cancel by the result.
             Close();
         }
@@ -854,6 +862,10 @@ namespace jalviBex
         /// </summary>
         private ArrayList fileCopyList = new ArrayList();
         /// <summary>
+        /// Names removed from the list, deleted from the flash folder on OK.
+        /// </summary>
+        private List<string> removedFlashFiles = new List<string>();
+        /// <summary>
         /// Set on the bw1 thread and read from the copy thread; null if the loading form was not
         /// created yet.
         /// </summary>
@@ -870,8 +882,8 @@ namespace jalviBex
         // All copy progress, which worker does for us.
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Overwrites existing destinations; a failing copy ends the loop and skips the
-            // re-enable and refresh below.
+            // Overwrites existing destinations; a file that can't be copied is shown, and leaves
+            // the copy list and the listbox.
             for (int i = 0; i < fileCopyList.Count; i++)
             {
                 // Get source file location
@@ -879,7 +891,21 @@ namespace jalviBex
                 // Get destination file location
                 destinationFile = ((string)fileCopyList[i]).Split(';')[1];
                 // Copy file
-                System.IO.File.Copy(sourceFile, destinationFile, true);
+                try
+                {
+                    System.IO.File.Copy(sourceFile, destinationFile, true);
+                }
+                catch (Exception copyError)
+                {
+                    fileCopyList.RemoveAt(i--);
+                    string failedName = destinationFile.Substring(destinationFile.LastIndexOf('\\') + 1);
+                    // Shown before the loading form is closed below, so the two close in order
+                    listBoxFlash1.Invoke((MethodInvoker)(() =>
+                    {
+                        listBoxFlash1.Items.Remove(failedName);
+                        MessageBox.Show(copyError.Message, Text);
+                    }));
+                }
             }
             // Enable flash object form again after actual copy progress
             this.BeginInvoke((MethodInvoker)(() => this.Enabled = true));

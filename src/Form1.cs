@@ -594,7 +594,7 @@ namespace jalviBex
         public void timer_Tick(object sender, EventArgs e)
         {
             mouseReleasedTimer.Stop();
-            mainPanel.CreateGraphics().DrawRectangle(pen, frame);
+            using (Graphics graphics = mainPanel.CreateGraphics()) graphics.DrawRectangle(pen, frame);
         }
 
         public void getContextMenu()
@@ -750,12 +750,12 @@ namespace jalviBex
 
                 if (mainPanelBackgroundColor != null && mainPanelBackgroundImage == null)
                 {
-                    mainPanel.CreateGraphics().Clear(ColorTranslator.FromHtml(mainPanelBackgroundColor));
+                    using (Graphics graphics = mainPanel.CreateGraphics()) graphics.Clear(ColorTranslator.FromHtml(mainPanelBackgroundColor));
                 }
 
                 if (mainPanelBackgroundColor == null && mainPanelBackgroundImage == null)
                 {
-                    mainPanel.CreateGraphics().Clear(Color.Gray);
+                    using (Graphics graphics = mainPanel.CreateGraphics()) graphics.Clear(Color.Gray);
                 }
                 
                 box = new CustomPanel("CustomPanel");
@@ -773,7 +773,10 @@ namespace jalviBex
 
                 if (objectsList.Count > 0)
                 {
-                    int aux = Convert.ToInt32(objectsList[objectsList.Count - 1].Name);
+                    // Next after the highest name, as Send To Back and Bring To Front reorder the list
+                    int aux = 0;
+                    foreach (FrameObject obj in objectsList)
+                        aux = Math.Max(aux, Convert.ToInt32(obj.Name));
                     box.Name = (aux + 1).ToString();
                 }
                 else
@@ -985,7 +988,8 @@ namespace jalviBex
             using (var fs =
             new FileStream(image, FileMode.Open, FileAccess.Read))
             {
-                Form1.mainPanel.BackgroundImage = Image.FromStream(fs);
+                // A copy, as an image read from a stream needs that stream for as long as it lives
+                Form1.mainPanel.BackgroundImage = new Bitmap(Image.FromStream(fs));
                 mainPanelBackgroundImage = image;
             }
         }
@@ -1020,12 +1024,12 @@ namespace jalviBex
 
             if (mainPanelBackgroundColor != null && mainPanelBackgroundImage == null)
             {
-                mainPanel.CreateGraphics().Clear(ColorTranslator.FromHtml(mainPanelBackgroundColor));
+                using (Graphics graphics = mainPanel.CreateGraphics()) graphics.Clear(ColorTranslator.FromHtml(mainPanelBackgroundColor));
             }
 
             if (mainPanelBackgroundColor == null && mainPanelBackgroundImage == null)
             {
-                mainPanel.CreateGraphics().Clear(Color.Gray);
+                using (Graphics graphics = mainPanel.CreateGraphics()) graphics.Clear(Color.Gray);
             }
 
             if (mainPanelBackgroundColor == null && mainPanelBackgroundImage != null)
@@ -1036,7 +1040,7 @@ namespace jalviBex
             frame.Location = new Point(x, y);
             frame.Width = width;
             frame.Height = height;
-            mainPanel.CreateGraphics().DrawRectangle(pen, frame);
+            using (Graphics graphics = mainPanel.CreateGraphics()) graphics.DrawRectangle(pen, frame);
         }
 
         private void removePanelBox(Control selectedPanel)
@@ -1594,10 +1598,12 @@ namespace jalviBex
                 if (openFD.FileName != null)
                 {
                     ProjectObject openedObject;
-                    Stream openFileStream = File.Open(openFD.FileName, FileMode.Open);
-                    BinaryFormatter deserializer = new BinaryFormatter();
-                    openedObject = (ProjectObject)deserializer.Deserialize(openFileStream);
-                    openFileStream.Close();
+                    using (Stream openFileStream = File.Open(openFD.FileName, FileMode.Open))
+                    {
+                        BinaryFormatter deserializer = new BinaryFormatter();
+                        deserializer.Binder = new ProjectObjectBinder();
+                        openedObject = (ProjectObject)deserializer.Deserialize(openFileStream);
+                    }
 
                     drawProject(openedObject);
                 }
@@ -1658,7 +1664,7 @@ namespace jalviBex
                 using (var fs =
                 new FileStream(mainPanelBackgroundImage, FileMode.Open, FileAccess.Read))
                 {
-                    mainPanel.BackgroundImage = Image.FromStream(fs);
+                    mainPanel.BackgroundImage = new Bitmap(Image.FromStream(fs));
                 }
             }
 
@@ -1777,7 +1783,7 @@ namespace jalviBex
                 string path = saveFD.FileName;
                 string tempPath = "";
 
-                foreach (string aux in path.Split('\\'))
+                foreach (string aux in path.Split('\\', '/'))
                 {
                     projectName = aux;
                 }
@@ -1788,7 +1794,7 @@ namespace jalviBex
 
 
                 string[] templ;
-                templ = path.Split('\\');
+                templ = path.Split('\\', '/');
                 path = "";
                 for (int i = 0; i < templ.Length - 1; i++)
                 {
@@ -1960,7 +1966,7 @@ namespace jalviBex
 
         private void pictureBox3_MouseLeave(object sender, EventArgs e)
         {
-            this.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Cursor = System.Windows.Forms.Cursors.Arrow;
             pictureBox3.Image = Properties.Resources.minimize;
         }
 

@@ -22,6 +22,7 @@ namespace jalviBex
         [STAThread]
         static void Main(string[] args)
         {
+            Application.EnableVisualStyles();
 
             // Load file from arguments or start normally.
             if (args.Length > 0)
@@ -39,7 +40,6 @@ namespace jalviBex
 
                 Application.Run(new Form1());
             }
-            Application.EnableVisualStyles();
         }
 
         private static void timer_Tick(object sender, EventArgs e)
@@ -73,16 +73,35 @@ namespace jalviBex
 
             Panel emptyPanel = new Panel();
 
-            Stream stream = File.Open(filePath, FileMode.Open);
-            BinaryFormatter bFormatter = new BinaryFormatter();
-            projectSettings = (ProjectObject)bFormatter.Deserialize(stream);
-
-            stream.Close();
+            using (Stream stream = File.Open(filePath, FileMode.Open))
+            {
+                BinaryFormatter bFormatter = new BinaryFormatter();
+                bFormatter.Binder = new ProjectObjectBinder();
+                projectSettings = (ProjectObject)bFormatter.Deserialize(stream);
+            }
 
             List<FrameObject> lists = projectSettings.ObjectsListSettings;
 
             DesignView preview = new DesignView(lists, projectSettings.MainPanelSettings.Width, projectSettings.MainPanelSettings.Height, projectSettings.ProjectPath, projectSettings.MainPanelSettings.BackgroundColor, projectSettings.MainPanelSettings.BackgroundImage, projectSettings.MainPanelSettings.BackgroundImageSizeMode, projectSettings.MainPanelSettings.TargetMonitor);
             preview.ShowDialog();
+        }
+    }
+
+    /// <summary>
+    /// Lets a project file name only the types that a project is made of, so that opening a file
+    /// creates no other object.
+    /// </summary>
+    public class ProjectObjectBinder : SerializationBinder
+    {
+        private static readonly Type[] projectTypes = { typeof(ProjectObject), typeof(MainPanelObject), typeof(FrameObject),
+            typeof(List<FrameObject>), typeof(FrameObject[]), typeof(List<string>), typeof(string[]) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            foreach (Type type in projectTypes)
+                if (type.FullName.Equals(typeName))
+                    return type;
+            throw new SerializationException("Not a project file type: " + typeName);
         }
     }
 

@@ -1,7 +1,8 @@
-/* gdi32.c - stand-in for the one Win32 GDI function the Flash editor
+/* gdi32.c - stand-in for the Win32 GDI functions the Flash editor
  * (src/FlashObjectForm.cs) calls, for running under Mono on Linux.
  * CreateRoundRectRgn returns a libgdiplus GpRegion*, which is what
- * Mono's Region.FromHrgn expects as a region handle. */
+ * Mono's Region.FromHrgn expects as a region handle (and copies);
+ * DeleteObject frees that handle. */
 typedef struct GpPath GpPath;
 typedef struct GpRegion GpRegion;
 
@@ -12,6 +13,7 @@ int GdipAddPathRectangle(GpPath *path, float x, float y, float w, float h);
 int GdipClosePathFigure(GpPath *path);
 int GdipCreateRegionPath(GpPath *path, GpRegion **region);
 int GdipDeletePath(GpPath *path);
+int GdipDeleteRegion(GpRegion *region);
 struct StartupInput { unsigned int version; void *cb; int noThread, noCodecs; };
 int GdiplusStartup(unsigned long *token, const struct StartupInput *in, void *out);
 
@@ -40,4 +42,9 @@ void *CreateRoundRectRgn(int l, int t, int r, int b, int w, int h)
     GdipCreateRegionPath(path, &region);
     GdipDeletePath(path);
     return region;
+}
+
+int DeleteObject(void *region)
+{
+    return GdipDeleteRegion(region) == 0;
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
@@ -43,6 +44,17 @@ namespace jalviBex.Tests
             Ui.Call(form1, "mainPanel_MouseMove", Form1.mainPanel, new MouseEventArgs(MouseButtons.Left, 0, x2, y2, 0));
             Ui.Call(form1, "mainPanel_MouseUp", Form1.mainPanel, new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
             return editor;
+        }
+
+        /// <summary>
+        /// A project file that holds a list, a type no project is made of.
+        /// </summary>
+        public static string FileOfAnotherType()
+        {
+            string other = Path.Combine(Directory.GetCurrentDirectory(), "other.swrx");
+            using (Stream stream = File.Create(other))
+                new BinaryFormatter().Serialize(stream, new System.Collections.ArrayList());
+            return other;
         }
 
         [Fact]
@@ -172,8 +184,26 @@ namespace jalviBex.Tests
             });
         }
 
+        /// <summary>
+        /// Right-clicks a box and chooses an item of its menu while the menu is open, as a user's click does.
+        /// </summary>
+        private static void ChooseFromBoxMenu(Form1 form1, string box, string item)
+        {
+            ContextMenu cm = Ui.Field<ContextMenu>(form1, "cm");
+            Timer choose = new Timer { Interval = 50 };
+            choose.Tick += (sender, e) =>
+            {
+                choose.Stop();
+                cm.MenuItems.Cast<MenuItem>().Single(menuItem => menuItem.Text == item).PerformClick();
+                Ui.Call(cm, "Hide");
+            };
+            choose.Start();
+            Ui.Call(form1, "box_MouseDown", Form1.mainPanel.Controls[box], new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+            Application.DoEvents();
+        }
+
         [Fact]
-        public void ContextMenuDeletesTheRightClickedBox()
+        public void ContextMenuDeletesTheRightClickedBoxAndNewBoxesKeepNamesOfTheirOwn()
         {
             Form1 form1 = Ui.StartDesigner();
             Ui.Run(() =>
@@ -182,20 +212,15 @@ namespace jalviBex.Tests
                 Draw(form1, 5, 20, 20, 100, 100);
                 Draw(form1, 5, 200, 200, 300, 300);
                 Form1.mainPanel.Controls["1"].Focus();
-                // Chooses Delete Object while the menu is open, as a user's click does
-                ContextMenu cm = Ui.Field<ContextMenu>(form1, "cm");
-                Timer choose = new Timer { Interval = 50 };
-                choose.Tick += (sender, e) =>
-                {
-                    choose.Stop();
-                    cm.MenuItems.Cast<MenuItem>().Single(item => item.Text == "Delete Object").PerformClick();
-                    Ui.Call(cm, "Hide");
-                };
-                choose.Start();
-                Ui.Call(form1, "box_MouseDown", Form1.mainPanel.Controls["2"], new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
-                Application.DoEvents();
+                ChooseFromBoxMenu(form1, "2", "Delete Object");
                 Assert.Equal(new[] { "1" }, Form1.objectsList.Select(frame => frame.Name));
                 Assert.Null(Form1.mainPanel.Controls["2"]);
+
+                // Bring To Front reorders the list; the next box still takes a name no box has
+                Draw(form1, 5, 200, 200, 300, 300);
+                ChooseFromBoxMenu(form1, "2", "Bring To Front");
+                Draw(form1, 5, 400, 400, 500, 500);
+                Assert.Equal(new[] { "2", "1", "3" }, Form1.objectsList.Select(frame => frame.Name));
             });
         }
 
@@ -267,12 +292,10 @@ namespace jalviBex.Tests
 
                 string file = Path.Combine(Directory.GetCurrentDirectory(), "temp", "saved", "saved.swrx");
                 Assert.True(File.Exists(file));
-                ProjectObject opened;
-                using (Stream stream = File.OpenRead(file))
-                    opened = (ProjectObject)new BinaryFormatter().Deserialize(stream);
                 Form1.projectName = null;
                 Form1.mainPanelBackgroundColor = null;
-                form1.drawProject(opened);
+                Ui.AnswerFileDialog(file);
+                Ui.Call(form1, "openToolStripMenuItem_Click", null, EventArgs.Empty);
 
                 Assert.Equal("saved", Form1.projectName);
                 Assert.Equal(1024, Form1.projectWidth);
@@ -284,6 +307,19 @@ namespace jalviBex.Tests
                     new object[] { openedText.Id, openedText.Name, openedText.Text, openedText.FontName, openedText.FontSize, openedText.FontStyle, openedText.FontColor, openedText.BackgroundColor, openedText.Transparent, openedText.X, openedText.Y, openedText.Width, openedText.Height });
                 FrameObject slides = Form1.objectsList[1];
                 Assert.Equal(new object[] { 3, 1, 4, false, "a.png" }, new object[] { slides.Id, slides.FileNumber, slides.Interval, slides.Loop, slides.FileList[0].Split('\\').Last() });
+
+                // A file that names a type a project isn't made of is refused before that type is made
+                Ui.AnswerFileDialog(FileOfAnotherType());
+                Assert.Throws<SerializationException>(() => Ui.Call(form1, "openToolStripMenuItem_Click", null, EventArgs.Empty));
+                Assert.Equal("saved", Form1.projectName);
+
+                // Save As puts the project in a folder of its new name, where Save then writes it
+                string copy = Path.Combine(Directory.GetCurrentDirectory(), "projects", "copy", "copy.swrx");
+                Ui.AnswerFileDialog(Path.Combine(Directory.GetCurrentDirectory(), "projects", "copy.swrx"));
+                Ui.Call(form1, "saveAsToolStripMenuItem_Click", null, EventArgs.Empty);
+                File.Delete(copy);
+                Ui.Call(form1, "saveToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.True(File.Exists(copy));
             });
         }
 

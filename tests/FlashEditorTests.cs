@@ -89,13 +89,43 @@ namespace jalviBex.Tests
                 Ui.Call(editor, "moveUp_Click", null, EventArgs.Empty);
                 list.SelectedIndex = 2;
                 Ui.Call(editor, "removeFlashFile_Click", null, EventArgs.Empty);
-                Assert.False(File.Exists(Path.Combine(flashFolder, "intro.swf")));
+                Assert.True(File.Exists(Path.Combine(flashFolder, "intro.swf")));
                 Assert.Equal("Total files: 2", editor.Controls["labelTotalFlashFiles"].Text);
 
                 Ui.Call(editor, "okButton_Click", null, EventArgs.Empty);
+                Assert.False(File.Exists(Path.Combine(flashFolder, "intro.swf")));
                 Assert.Equal(2, frame.FileNumber);
                 Assert.Equal(new[] { "logo.swf", "extra.swf" }, frame.FileList.Select(file => file.Split('\\').Last()));
                 Assert.All(frame.FileList, file => Assert.StartsWith(Form1.currentProjectPath + "\\flash\\", file));
+
+                // Cancel after a removal keeps the file the object still plays
+                editor = new FlashObjectForm(frame);
+                list = (ListBox)editor.Controls["listBoxFlash1"];
+                list.SelectedIndex = 0;
+                Ui.Call(editor, "removeFlashFile_Click", null, EventArgs.Empty);
+                Ui.Call(editor, "cancelButton_Click", null, EventArgs.Empty);
+                Assert.True(File.Exists(Path.Combine(flashFolder, "logo.swf")));
+
+                // A file that can't be copied is shown and leaves the list, and the form takes input again
+                editor = new FlashObjectForm(frame);
+                list = (ListBox)editor.Controls["listBoxFlash1"];
+                list.Items.Add("gone.swf");
+                Ui.Field<System.Collections.ArrayList>(editor, "fileCopyList").Add(Path.Combine(flashFolder, "..", "gone.swf") + ";" + Form1.currentProjectPath + "\\flash\\gone.swf");
+                editor.Show();
+                editor.Enabled = false;
+                int[] shown = Ui.AnswerMessageBox();
+                System.ComponentModel.BackgroundWorker copier = Ui.Field<System.ComponentModel.BackgroundWorker>(editor, "bw");
+                copier.RunWorkerAsync();
+                for (int wait = 0; wait < 250 && copier.IsBusy; wait++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Application.DoEvents();
+                Assert.True(editor.Enabled);
+                Assert.Equal(1, shown[0]);
+                Assert.Equal(new[] { "logo.swf", "extra.swf" }, list.Items.Cast<string>());
+                editor.Close();
             });
         }
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Windows.Forms;
@@ -78,6 +79,9 @@ namespace jalviBex.Tests
                 });
                 Ui.Call(typeof(Form1).Assembly.GetType("jalviBex.Program"), "runProject", file);
                 Assert.True(checkedView);
+
+                // A file that names a type a project isn't made of is refused before that type is made
+                Assert.Throws<SerializationException>(() => Ui.Call(typeof(Form1).Assembly.GetType("jalviBex.Program"), "runProject", DesignerTests.FileOfAnotherType()));
             });
         }
 

@@ -138,6 +138,18 @@ namespace jalviBex.Tests
             return shown;
         }
 
+        /// <summary>
+        /// Answers the next file dialog with a file's full path, typed into its name field.
+        /// </summary>
+        public static void AnswerFileDialog(string path)
+        {
+            WhenShown(open => open.GetType().Name == "DialogForm", dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().Single(button => button.Text == "Open" || button.Text == "Save").PerformClick();
+            });
+        }
+
         private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
 
         /// <summary>
